@@ -17,8 +17,8 @@ public class MainMenu : MonoBehaviour
     void Start()
     {
         Android_Unity_Ads.ChaPing_Id = 1001;
-        Android_Unity_Ads.ChaPing_Id = 1002;
         Android_Unity_Ads.ChaPingShow();
+        Android_Unity_Ads.ChaPing_Id = 1002;
         Android_Unity_Ads.ChaPingShow();
 
         // An unset best score reads as 0, which keeps the label hidden below.
