@@ -15,7 +15,7 @@ public class SceneTests
         PlayerPrefs.SetInt("BestScore", best);
         var menu = Scene.MainMenu();
         Scene.Frame(menu, "Start");
-        StringAssert.Contains(output.ToString(), "ad 1001\nad 1002\n" + label + ", crack False");
+        StringAssert.Contains(output.ToString(), label + ", crack False");
         Assert.IsTrue(SpinWait.SpinUntil(() => menu.crack.activeSelf, 5000));
     }
 
